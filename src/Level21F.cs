@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Level21F : MonoBehaviour
+{
+
+	private Button _button;
+	private MenuManager manager;
+
+	// Use this for initialization
+	void Awake ()
+	{
+		_button = GetComponent<Button>();
+		manager = GameObject.FindGameObjectWithTag("MenuManager").GetComponent<MenuManager>();
+	}
+
+	// Use this for listener
+	void Start () {
+
+		_button.onClick.AddListener(() =>
+		{
+			manager.Level_21_30_Forward();
+
+		});
+
+	}
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+using UnityEngine.UI;
+using UnityEngine.Events;
+
+/// <summary>
+/// Selects level 59 on click; needs an active object tagged MenuManager when Awake runs.
+/// </summary>
+public class Level59 : MonoBehaviour
+{
+    private Button _button;
+
+    private MenuManager manager;
+
+
+    private void Awake()
+    {
+        _button = GetComponent<Button>();
+
+        manager = GameObject.FindGameObjectWithTag("MenuManager").GetComponent<MenuManager>();
+    }
+
+    private void Start()
+    {
+        _button.onClick.AddListener(() => {
+            manager.SelectLevel(59);
+        });
+    }
+}
