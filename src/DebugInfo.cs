@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class DebugInfo : MonoBehaviour {
     public Text debugText;
-    public SteeringWheel steeringWheelController;
+    public GameManager steeringWheelController;
     
 
     void Update ()

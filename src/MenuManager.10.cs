@@ -510,14 +510,14 @@ public partial class MenuManager : MonoBehaviour {
 			modal_Button.gameObject.SetActive (false);
 			videoOil = true;
 			
-			unityAdScript.ShowUnityRewardAd ();
+			UnityAdsHelper.ShowAd ();
 			
 		}
 		else if (repairFromGame) {
 			modal_Button.gameObject.SetActive (false);
 			videoRepair = true;
 
-			unityAdScript.ShowUnityRewardAd ();
+			UnityAdsHelper.ShowAd ();
 
 		}
 		else {
@@ -526,7 +526,7 @@ public partial class MenuManager : MonoBehaviour {
 			// Without either flag the video counts as a plain coin reward. UpdateCoinText runs
 			// immediately after the ad is requested, so the shown balance may not include a reward
 			// granted later.
-			unityAdScript.ShowUnityRewardAd ();
+			UnityAdsHelper.ShowAd ();
 			UpdateCoinText ();
 		}
 

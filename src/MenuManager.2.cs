@@ -336,9 +336,9 @@ public partial class MenuManager : MonoBehaviour
         // price is found.
         buyCoinText = buy.transform.FindChild("BuyCoinText").GetComponent<Text>();
 
-        // The UnityAds object must carry a UnityAdsOnLoad component. Without it GetComponent
-        // returns null and later ad calls through this field fail.
-        unityAdScript = GameObject.Find("UnityAds").GetComponent<UnityAdsOnLoad>();
+        // The UnityAds object carries the UnityAdsHelper that starts the ads; the video calls use
+        // its static members.
+        unityAdScript = GameObject.Find("UnityAds").GetComponent<UnityAdsHelper>();
 
         // Save Sound Effects 
         click = Resources.Load<AudioClip>("Audio/click");

@@ -202,7 +202,7 @@ public partial class MenuManager : MonoBehaviour {
 
         // The video button is shown only while an ad is ready and no alert is open. It is
         // re-evaluated every frame, so it hides as soon as either condition changes.
-        if (UnityAdsOnLoad.ready && alert == false)
+        if (UnityAdsHelper.isReady() && alert == false)
         {
             watchVideoButton.SetActive(true);
         }

@@ -505,7 +505,7 @@ public partial class MenuManager : MonoBehaviour {
 	void NotEnoughWatchVideo (){
 		CloseModal();
 		PlayClick();
-		unityAdScript.ShowUnityRewardAd();
+		UnityAdsHelper.ShowAd();
 		UpdateCoinText();
 	}
 	/// <summary>
@@ -731,7 +731,7 @@ public partial class MenuManager : MonoBehaviour {
 					modal_description.text = "You don't have enough oil to play! Click the button to refill oil for " + neededOil.ToString () + " coins!";
 					modalTitle.text = "Your Car Oil is Empthy!";
 				}
-			} else if (Application.internetReachability != NetworkReachability.NotReachable && UnityAdsOnLoad.ready == true) {
+			} else if (Application.internetReachability != NetworkReachability.NotReachable && UnityAdsHelper.isReady() == true) {
 				oilFromGame = true;
 				videoOil = true;
 				modal_Button.gameObject.SetActive (true);
@@ -808,7 +808,7 @@ public partial class MenuManager : MonoBehaviour {
 				} else {
 					modal_description.text = "YOUR CAR NEEDS TO BE REPAIRED TO PLAY! CLICK THE BUTTON TO REPAIR IT FOR " + neededDamage.ToString () + " COINS!";
 				}
-			} else if (Application.internetReachability != NetworkReachability.NotReachable && UnityAdsOnLoad.ready == true) {
+			} else if (Application.internetReachability != NetworkReachability.NotReachable && UnityAdsHelper.isReady() == true) {
 				repairFromGame = true;
 				videoRepair = true;
 				modal_Button.gameObject.SetActive (true);

@@ -7,7 +7,7 @@ public partial class MenuManager : MonoBehaviour
 	/// ChangeLanguage only toggles between "en" and "tr", and any other value is reset to "en".
 	/// </summary>
 	public static string language = "en";
-	private UnityAdsOnLoad unityAdScript;
+	private UnityAdsHelper unityAdScript;
 
 	/// <summary>
 	/// The three slots are only a default size. A size set in the Inspector replaces this array
