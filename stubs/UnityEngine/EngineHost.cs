@@ -94,6 +94,19 @@ namespace UnityEngine
 			for (int i = 0; i < count; i++) Frame();
 		}
 
+		// A scene object, active or not, by name or by its path from the root ("A/B/C"); null if
+		// none. Unlike GameObject.Find it makes no placeholder.
+		public static GameObject Lookup(string path)
+		{
+			foreach (GameObject go in Objects())
+				if (go.name == path || PathOf(go.transform) == path) return go;
+			return null;
+		}
+
+		static string PathOf(Transform t) { return t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name; }
+
+		public static Dictionary<string, object> SavedPrefs() { return new Dictionary<string, object>(PlayerPrefs.values); }
+
 		public static void Hold(KeyCode key) { Input.held.Add(key); }
 		public static void Release(KeyCode key) { Input.held.Remove(key); }
 

@@ -70,8 +70,10 @@ namespace UnityEngine
 
 		public void SendMessage(string methodName)
 		{
+			bool received = false;
 			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour script && !c.destroyed) script.Call(methodName);
+				if (c is MonoBehaviour script && !c.destroyed && script.Call(methodName)) received = true;
+			if (!received) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		public static GameObject Find(string name)

@@ -1,0 +1,102 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+// What the game's two scene files would hold: the root objects with the game's scripts, wired to
+// each other, and the values a job needs. Everything else the scripts look up is a placeholder.
+public static class Scenes
+{
+	public static readonly Type[] MenuButtons =
+	{
+		typeof(Achievements), typeof(AudioUp), typeof(AudioDown), typeof(ChangeLanguage), typeof(EngineUpgrade),
+		typeof(ManouvreUpgrade), typeof(SuspensionUpgrade), typeof(TireLeft), typeof(TireRight), typeof(Profile),
+		typeof(Leaderboards), typeof(WatchVideo), typeof(Level21F), typeof(Level31F), typeof(FirstTime),
+		typeof(Level51), typeof(Level52), typeof(Level53), typeof(Level54), typeof(Level55),
+		typeof(Level56), typeof(Level57), typeof(Level58), typeof(Level59), typeof(Level60)
+	};
+
+	public const string AdsGameId = "1000001";
+
+	public static void Register()
+	{
+		EngineHost.RegisterScene("Menu", BuildMenu);
+		EngineHost.RegisterScene("Game", BuildGame);
+	}
+
+	static void BuildMenu()
+	{
+		GameObject ads = Inactive("UnityAds");
+		UnityAdsHelper helper = ads.AddComponent<UnityAdsHelper>();
+		object info = helper.android;
+		typeof(UnityAdsHelper.GameInfo).GetField("_gameID", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(info, AdsGameId);
+		helper.android = (UnityAdsHelper.GameInfo)info;
+
+		GameObject text = Inactive("Language");
+		text.AddComponent<Text>();
+		Language language = text.AddComponent<Language>();
+		language.EnglishText = "SETTINGS";
+		language.TurkishText = "AYARLAR";
+
+		GameObject manager = Inactive("MenuManager");
+		manager.tag = "MenuManager";
+		manager.AddComponent<AudioSource>();
+		MenuManager menuManager = manager.AddComponent<MenuManager>();
+		GameObject control = Inactive("MenuControl");
+		MenuControl menuControl = control.AddComponent<MenuControl>();
+		menuManager.menuControlObject = control;
+		menuControl.menuManagerObject = manager;
+
+		GameObject[] buttons = MenuButtons.Select(type =>
+		{
+			GameObject button = Inactive(type.Name);
+			button.AddComponent<Button>();
+			button.AddComponent(type);
+			return button;
+		}).ToArray();
+
+		ads.SetActive(true);
+		text.SetActive(true);
+		manager.SetActive(true);
+		control.SetActive(true);
+		foreach (GameObject button in buttons) button.SetActive(true);
+	}
+
+	static void BuildGame()
+	{
+		new GameObject("Directional Light").AddComponent<Light>();
+		new GameObject("Fill Light").AddComponent<Light>();
+
+		GameObject manager = Inactive("GameManager");
+		manager.tag = "GameManager";
+		GameManager gameManager = manager.AddComponent<GameManager>();
+		// levelIndex runs up to 31 (LevelToOpen 21 + 10); every level gets 120 s.
+		gameManager.levelFinishTimeLimit = Enumerable.Repeat(120f, 32).ToArray();
+		gameManager.oldBestTime = new float[32];
+
+		GameObject send = Inactive("SendToProfile");
+		send.AddComponent<Button>();
+		send.AddComponent<SendToProfile>();
+		GameObject debug = Inactive("DebugInfo");
+		debug.AddComponent<DebugInfo>().steeringWheelController = gameManager;
+
+		manager.SetActive(true);
+		send.SetActive(true);
+		debug.SetActive(true);
+		// The car is the game's own spawn; its script comes with it, as on the prefab.
+		Car().AddComponent<GameLogic>();
+	}
+
+	public static GameObject Car()
+	{
+		return UnityEngine.Object.FindObjectOfType<VPVehicleController>().gameObject;
+	}
+
+	static GameObject Inactive(string name)
+	{
+		GameObject go = new GameObject(name);
+		go.SetActive(false);
+		return go;
+	}
+}
