@@ -21,6 +21,9 @@ public static class Scenes
 
 	public static void Register()
 	{
+		EngineHost.assetKinds["Textures/Car1"] = typeof(Texture);
+		foreach (string folder in new[] { "Textures/Car2", "Textures/Car3", "Textures/Car4", "Textures/Car5", "TireMaterials" })
+			EngineHost.assetKinds[folder] = typeof(Material);
 		EngineHost.RegisterScene("Menu", BuildMenu);
 		EngineHost.RegisterScene("Game", BuildGame);
 	}
@@ -47,6 +50,8 @@ public static class Scenes
 		MenuControl menuControl = control.AddComponent<MenuControl>();
 		menuManager.menuControlObject = control;
 		menuControl.menuManagerObject = manager;
+		// Both scripts point at the one lock sign under the car model area.
+		menuControl.carLockSign = new GameObject("MainMenuNew").transform.FindChild("CarModelArea").FindChild("CarLockSign").gameObject;
 
 		GameObject[] buttons = MenuButtons.Select(type =>
 		{

@@ -439,11 +439,9 @@ public partial class MenuManager : MonoBehaviour {
             level13text.color = COLOR_PLAY_TEXT_NORMAL;
             t13.SetActive(true);
 			Level13Lock.SetActive(false);
-		    // This block sets LastLevelObject to bG11 and uses slot 12. Those values are the ones
-		    // that take effect whenever level 13 is the last reached level in check order.
-		    LastLevelObject = bG11;
+		    LastLevelObject = bG13;
 		    lastLevel = 13;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[12], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(TeammateLevelCoord[22], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -460,7 +458,6 @@ public partial class MenuManager : MonoBehaviour {
             level14text.color = COLOR_PLAY_TEXT_NORMAL;
             t14.SetActive(true);
 			Level14Lock.SetActive(false);
-		    // bG14 follows bG12 directly in the field list. No field named bG13 exists.
 		    LastLevelObject = bG14;
 		    lastLevel = 14;
             LevelPanelVector = new Vector3(TeammateLevelCoord[23], LevelPanel.localPosition.y, LevelPanel.localPosition.z);

@@ -315,11 +315,8 @@ public partial class MenuManager : MonoBehaviour {
 				upgradeType = "buycar";
 				modal_description.text = "You don't have enough coin to buy this car!";
 				modalTitle.text = "Oops!";
-				SetNoCoinButton();
 				OpenModalWindow();
-				// Only the car 2 refusal adds a watch-video listener. AddListener appends, so each
-				// refusal adds another listener to modal_Button.
-				modal_Button.onClick.AddListener(() => { PlayerPrefs.SetInt("VideoCase",1); WatchVideoButton();  });
+				SetNoCoinButton();
 				
 				}
 			break;
@@ -338,8 +335,8 @@ public partial class MenuManager : MonoBehaviour {
 					upgradeType = "buycar";
 					modal_description.text = "You don't have enough coin to buy this car!";
 					modalTitle.text = "Oops!";
-					SetNoCoinButton();
 					OpenModalWindow();
+					SetNoCoinButton();
 				}
 			break;
 			case 4:
@@ -357,8 +354,8 @@ public partial class MenuManager : MonoBehaviour {
 					upgradeType = "buycar";
 					modal_description.text = "You don't have enough coin to buy this car!";
 					modalTitle.text = "Oops!";
-					SetNoCoinButton();
 					OpenModalWindow();
+					SetNoCoinButton();
 				}
 			break;
 			case 5:

@@ -618,8 +618,6 @@ public partial class MenuManager : MonoBehaviour {
 				case 400:
 					level = 3;
 					break;
-				// Unlike the engine and suspension branches, the Turkish path here sets no title,
-				// so the window keeps whatever title it showed last.
 				case 500:
 					alreadyUpgraded = true;
 					alert = true;
@@ -627,6 +625,7 @@ public partial class MenuManager : MonoBehaviour {
 					Debug.Log ("Zaten var");
 					if (language == "tr") {
 						modal_description.text = "Bu teknoloji zaten en yuksek seviyede!";
+						modalTitle.text = "Uyarı";
 					} else {
 						modal_description.text = "You have already upgraded this Tech!";
 						modalTitle.text = "Alert";
@@ -691,7 +690,7 @@ public partial class MenuManager : MonoBehaviour {
 				modal_upgradeCost.text = neededCoin.ToString ();
 				if (language == "tr") {
 					modal_description.text = "Suspansion Teknolojini " + neededCoin + " Jeton ile Seviye " + level + " yapmak istiyor musun? ";
-					modalTitle.text = "Suspansiyon Teknolojisi" + level;
+					modalTitle.text = "Suspansiyon Teknolojisi " + level;
 				} else {
 					modal_description.text = "Do you want to upgrade your Suspansion Tech to level  " + level + " for " + neededCoin + " Coins?";
 					modalTitle.text = "Suspension Tech Upgrade " + level;

@@ -38,20 +38,30 @@ namespace UnityEngine
 	{
 		internal static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
 
-		public static Object Load(string path) { return Load<GameObject>(path); }
-
-		public static T Load<T>(string path) where T : Object
+		// Without a typed call the engine takes the kind of asset from its file; here the host
+		// names the kind a folder holds (EngineHost.assetKinds), else it is a prefab.
+		public static Object Load(string path)
 		{
-			string key = typeof(T).Name + ":" + path;
+			Type kind = typeof(GameObject);
+			foreach (KeyValuePair<string, Type> folder in EngineHost.assetKinds)
+				if (path.StartsWith(folder.Key + "/")) kind = folder.Value;
+			return Load(kind, path);
+		}
+
+		public static T Load<T>(string path) where T : Object { return (T)Load(typeof(T), path); }
+
+		static Object Load(Type kind, string path)
+		{
+			string key = kind.Name + ":" + path;
 			Object asset;
 			if (!loaded.TryGetValue(key, out asset))
 			{
 				string name = path.Substring(path.LastIndexOf('/') + 1);
-				asset = typeof(T) == typeof(GameObject) ? new GameObject(name, null, false) : (Object)Activator.CreateInstance(typeof(T));
+				asset = kind == typeof(GameObject) ? new GameObject(name, null, false) : (Object)Activator.CreateInstance(kind);
 				asset.name = name;
 				loaded[key] = asset;
 			}
-			return (T)asset;
+			return asset;
 		}
 	}
 

@@ -23,6 +23,9 @@ namespace UnityEngine
 		static AsyncOperation pendingOperation;
 
 		public static float frameStep = 1f / 60f;
+
+		// The kind of asset each Resources folder holds, for untyped Resources.Load calls.
+		public static readonly Dictionary<string, Type> assetKinds = new Dictionary<string, Type>();
 		public static string currentScene { get; private set; }
 
 		// What the device gives the engine.
@@ -146,6 +149,7 @@ namespace UnityEngine
 			currentScene = null;
 			PlayerPrefs.DeleteAll();
 			Resources.loaded.Clear();
+			assetKinds.Clear();
 			Input.Clear();
 			Time.timeScale = 1f;
 			Time.time = 0f;
