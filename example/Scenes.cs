@@ -79,6 +79,13 @@ public static class Scenes
 		// levelIndex runs up to 31 (LevelToOpen 21 + 10); every level gets 120 s.
 		gameManager.levelFinishTimeLimit = Enumerable.Repeat(120f, 32).ToArray();
 		gameManager.oldBestTime = new float[32];
+		// The level spawn points lie 100 apart.
+		gameManager.lTPosition = Enumerable.Range(0, 31).Select(i =>
+		{
+			Transform point = new GameObject("LevelPosition" + i).transform;
+			point.position = new Vector3(i * 100f, 0f, 0f);
+			return point;
+		}).ToArray();
 
 		GameObject send = Inactive("SendToProfile");
 		send.AddComponent<Button>();

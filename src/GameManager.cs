@@ -1620,7 +1620,8 @@ public class GameManager : MonoBehaviour
                 wheelTempAngle = wheelNewAngle;
             }
         }
-        else if (PlayerPrefs.GetInt("Control") == 1 || PlayerPrefs.GetInt("Control") == 2)
+        // A held A or D key keeps the wheel at full lock instead of centring it.
+        else if ((PlayerPrefs.GetInt("Control") == 1 || PlayerPrefs.GetInt("Control") == 2) && !Input.GetKey(KeyCode.A) && !Input.GetKey(KeyCode.D))
         {
             canvasGroup.alpha = defaultAlpha;
 
@@ -2483,11 +2484,12 @@ public class GameManager : MonoBehaviour
 
     /// <summary>
     /// The unlock flag is stored under "Level&lt;LevelToOpen+1&gt;" with the raw LevelToOpen and
-    /// not the displayed number.
+    /// not the displayed number; after level 60 it is Level1, where NextLevelButton goes.
     /// </summary>
     private void UnlockLevel()
     {
-        PlayerPrefs.SetInt("Level" + (PlayerPrefs.GetInt("LevelToOpen") + 1), 1);
+        int next = PlayerPrefs.GetInt("LevelToOpen") == 60 ? 1 : PlayerPrefs.GetInt("LevelToOpen") + 1;
+        PlayerPrefs.SetInt("Level" + next, 1);
     }
 
     /// <summary>
@@ -2812,9 +2814,9 @@ public class GameManager : MonoBehaviour
     }
 
 	/// <summary>
-	/// The slider ranges are set before their values, so that 300 and 50 are not clamped by older
-	/// limits. The tilt modes leave early and never bind wheelRect or canvasGroup. Update only
-	/// touches those in modes 1 and 2.
+	/// The slider ranges are set before their values, so that the saved settings (300 and 50 when
+	/// none is saved) are not clamped by older limits. The tilt modes leave early and never bind
+	/// wheelRect or canvasGroup. Update only touches those in modes 1 and 2.
 	/// </summary>
 	private void Start()
     {
@@ -2823,8 +2825,8 @@ public class GameManager : MonoBehaviour
 		sensitivitySlider.minValue = 200;
         wheelSpeedSlider.maxValue = 100;
 		wheelSpeedSlider.minValue = 10;
-		sensitivitySlider.value = 300;
-		wheelSpeedSlider.value = 50;
+		sensitivitySlider.value = PlayerPrefs.GetFloat("Sensitivity", 300);
+		wheelSpeedSlider.value = PlayerPrefs.GetFloat("SteerSpeed", 50);
 		if (PlayerPrefs.GetInt("Control") == 3 || PlayerPrefs.GetInt("Control") == 4)
 		{
 			return;

@@ -14,6 +14,8 @@ public partial class MenuManager : MonoBehaviour
      /// </summary>
      void Awake()
     {
+        // Time.timeScale survives scene loads, and a lost or won level leaves it at 0.01 or 0.001.
+        Time.timeScale = 1.0f;
         // Only a Turkish system language gives "tr". Every other language, including an unknown
         // one, falls back to "en".
         if (Application.systemLanguage == SystemLanguage.Turkish) //cihaz Türkçe ise tr atı

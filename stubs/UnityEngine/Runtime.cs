@@ -46,10 +46,12 @@ namespace UnityEngine
 
 		public static void SetInt(string key, int value) { values[key] = value; }
 
-		public static float GetFloat(string key)
+		public static float GetFloat(string key) { return GetFloat(key, 0f); }
+
+		public static float GetFloat(string key, float defaultValue)
 		{
 			object value;
-			return values.TryGetValue(key, out value) && value is float ? (float)value : 0f;
+			return values.TryGetValue(key, out value) && value is float ? (float)value : defaultValue;
 		}
 
 		public static void SetFloat(string key, float value) { values[key] = value; }
