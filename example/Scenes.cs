@@ -61,11 +61,16 @@ public static class Scenes
 			return button;
 		}).ToArray();
 
+		menuManager.watchVideoButton = buttons[System.Array.IndexOf(MenuButtons, typeof(WatchVideo))];
+
 		ads.SetActive(true);
 		text.SetActive(true);
 		manager.SetActive(true);
 		control.SetActive(true);
 		foreach (GameObject button in buttons) button.SetActive(true);
+		// The banner and interstitial objects: Admob stays across scenes, a later copy leaves.
+		new GameObject("Admob").AddComponent<Admob>();
+		new GameObject("Admobtest").AddComponent<Admobtest>();
 	}
 
 	static void BuildGame()
