@@ -71,6 +71,7 @@ public static class Scenes
 		// The banner and interstitial objects: Admob stays across scenes, a later copy leaves.
 		new GameObject("Admob").AddComponent<Admob>();
 		new GameObject("Admobtest").AddComponent<Admobtest>();
+		new GameObject("AdButton").AddComponent<AdButton>();
 	}
 
 	static void BuildGame()
