@@ -6,7 +6,6 @@ using Xunit;
 public class AdsTests : GameTest
 {
 	static MenuManager Menu() { return Object.FindObjectOfType<MenuManager>(); }
-	static string ModalText() { return TextOf("ModalWindow/Panel/BG/Description"); }
 
 	[Fact]
 	public void AdsStartWithTheScenesGameId()

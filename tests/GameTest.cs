@@ -1,4 +1,4 @@
-using System.Reflection;
+using System;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -6,8 +6,9 @@ using Object = UnityEngine.Object;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Every test starts a fresh engine and player with the example's scenes registered.
-public abstract class GameTest
+// Every test starts a fresh engine and player with the example's scenes registered, and fails
+// if a script threw on the way (the engine only logs that).
+public abstract class GameTest : IDisposable
 {
 	protected GameTest()
 	{
@@ -19,6 +20,11 @@ public abstract class GameTest
 		MenuManager.oilDone = MenuManager.repairDone = false;
 		GameManager.adTime = 0f;
 		Scenes.Register();
+	}
+
+	public void Dispose()
+	{
+		Assert.DoesNotContain(EngineHost.log, line => line.StartsWith("Exception"));
 	}
 
 	protected static MenuManager StartMenu()
@@ -49,6 +55,7 @@ public abstract class GameTest
 	protected static void Send(string name, string method)
 	{
 		Find(name).SendMessage(method);
+		Assert.DoesNotContain(EngineHost.log, line => line.EndsWith("has no receiver!"));
 		EngineHost.Frame();
 	}
 
@@ -61,10 +68,9 @@ public abstract class GameTest
 
 	protected static string TextOf(string path) { return Find(path).GetComponent<Text>().text; }
 
-	protected static T Get<T>(object target, string field)
-	{
-		return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
-	}
+	protected static bool Shown(string path) { return Find(path).activeSelf; }
+
+	protected static string ModalText() { return TextOf("ModalWindow/Panel/BG/Description"); }
 
 	protected static void NoErrors()
 	{

@@ -8,7 +8,6 @@ public class GameTests : GameTest
 {
 	static int[] VehicleInput() { return Scenes.Car().GetComponent<VPVehicleController>().data.Get(0); }
 	static int[] Dynamics() { return Scenes.Car().GetComponent<VPVehicleController>().data.Get(1); }
-	static bool Shown(string path) { return Find(path).activeSelf; }
 	static string SpriteOf(string path) { return Find(path).GetComponent<Image>().sprite.name; }
 
 	[Fact]

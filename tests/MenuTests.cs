@@ -7,9 +7,7 @@ public class MenuTests : GameTest
 	static string Sound() { return Find("MenuManager").GetComponent<AudioSource>().clip.name; }
 	static string Coins() { return TextOf("MainMenuNew/BGTOP/Top/Coin/CoinInfoBG/CoinInfoText"); }
 	static GameObject Modal() { return Find("ModalWindow"); }
-	static string ModalText() { return TextOf("ModalWindow/Panel/BG/Description"); }
 	static GameObject ModalButton() { return Find("ModalWindow/Panel/BG/WatchVideoButton"); }
-	static bool Shown(string path) { return Find(path).activeSelf; }
 
 	static MenuManager Restart()
 	{

@@ -142,6 +142,8 @@ public class SceneScriptTests : GameTest
 		new GameObject("Camera2").AddComponent<Camera2>();
 		EngineHost.Frame();
 		Assert.Contains("Error: Camera target is null!", EngineHost.log);
+		// Camera2 then follows the missing target and throws, as it would in the engine.
+		EngineHost.log.Clear();
 	}
 
 	[Fact]

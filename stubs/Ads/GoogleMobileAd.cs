@@ -3,7 +3,7 @@
 using System;
 using UnityEngine;
 
-public enum GADBannerSize { BANNER, SMART_BANNER }
+public enum GADBannerSize { BANNER }
 
 public class GoogleMobileAdBanner
 {

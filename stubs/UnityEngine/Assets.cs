@@ -70,9 +70,9 @@ namespace UnityEngine
 		public bool playOnAwake { get; set; } = true;
 		public bool loop { get; set; }
 		public AudioClip clip { get; set; }
-		public bool isPlaying { get; private set; }
 
-		public void Play() { isPlaying = true; }
+		// Nothing is played here.
+		public void Play() { }
 	}
 
 	public static class AudioListener

@@ -9,9 +9,8 @@ namespace UnityEngine.EventSystems
 
 	public class BaseEventData
 	{
-		public bool used { get; private set; }
-
-		public void Use() { used = true; }
+		// No other handler shares the touch here.
+		public void Use() { }
 	}
 
 	public class PointerEventData : BaseEventData

@@ -15,8 +15,6 @@ namespace UnityEngine
 		public string tag { get; set; } = "Untagged";
 		public Transform transform { get; private set; }
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name) : this(name, null, true) { }
 
 		internal GameObject(string name, Transform parent, bool inScene)
