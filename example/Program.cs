@@ -11,7 +11,8 @@ public static class Program
 {
 	static Dictionary<string, object> prefs = new Dictionary<string, object>();
 	static readonly Dictionary<Text, string> texts = new Dictionary<Text, string>();
-	static int urls;
+	static int urls, interstitials;
+	static readonly Dictionary<Type, int> asked = new Dictionary<Type, int>();
 
 	public static void Main()
 	{
@@ -111,6 +112,19 @@ public static class Program
 			texts[text] = text.text;
 		}
 		for (; urls < EngineHost.openedUrls.Count; urls++) Console.WriteLine("  opened " + EngineHost.openedUrls[urls]);
+		for (; interstitials < GoogleMobileAd.InterstitialsShown; interstitials++) Console.WriteLine("  interstitial shown");
+		Asked<GooglePlayConnection>();
+		Asked<GooglePlayManager>();
+	}
+
+	static void Asked<T>() where T : SA_Singleton<T>
+	{
+		T service = UnityEngine.Object.FindObjectOfType<T>();
+		if (service == null) return;
+		int seen;
+		asked.TryGetValue(typeof(T), out seen);
+		for (; seen < service.requests.Count; seen++) Console.WriteLine("  asked " + typeof(T).Name + "." + service.requests[seen]);
+		asked[typeof(T)] = seen;
 	}
 
 	static string Path(Transform t)
