@@ -9,13 +9,6 @@ public class MenuTests : GameTest
 	static GameObject Modal() { return Find("ModalWindow"); }
 	static GameObject ModalButton() { return Find("ModalWindow/Panel/BG/WatchVideoButton"); }
 
-	static MenuManager Restart()
-	{
-		EngineHost.LoadScene("Menu");
-		EngineHost.Frame();
-		return Object.FindObjectOfType<MenuManager>();
-	}
-
 	[Fact]
 	public void ChangeLanguageButtonFlipsLanguageAndTexts()
 	{
@@ -62,7 +55,7 @@ public class MenuTests : GameTest
 		PlayerPrefs.SetInt("Coin", 555);
 		PlayerPrefs.SetInt("Star51", 2);
 		PlayerPrefs.SetInt("Level52", 1);
-		MenuManager menu = Restart();
+		MenuManager menu = StartMenu();
 		Assert.Equal(555, PlayerPrefs.GetInt("Coin"));
 		Assert.Equal("555 COIN", Coins());
 		Assert.Equal("2star", Find("LevelScroll/Levels/LEVELBGT1/LEVEL51/StarL51").GetComponent<Image>().sprite.name);
@@ -413,7 +406,7 @@ public class MenuTests : GameTest
 		StartMenu();
 		for (int i = 52; i <= 60; i++) PlayerPrefs.SetInt("Level" + i, 1);
 		PlayerPrefs.SetInt("Level13", 1);
-		MenuManager menu = Restart();
+		MenuManager menu = StartMenu();
 		Assert.Equal(13, menu.lastLevel);
 		Assert.Same(menu.bG13, menu.LastLevelObject);
 		Assert.Equal(6116f - 22 * 420f, menu.LevelPanel.localPosition.x);
@@ -429,7 +422,7 @@ public class MenuTests : GameTest
 		PlayerPrefs.SetInt("Oil", 3);
 		MenuManager.openModalFromGame = true;
 		MenuManager.upgradeType = "oil";
-		Restart();
+		StartMenu();
 		Assert.True(Modal().activeSelf);
 		Assert.Equal("You don't have enough oil to play! Click the button to refill oil for 97 coins!", ModalText());
 		Assert.False(MenuManager.openModalFromGame);
@@ -484,7 +477,7 @@ public class MenuTests : GameTest
 		StartMenu();
 		PlayerPrefs.SetInt("Level52", 1);
 		PlayerPrefs.SetInt("Level53", 1);
-		Restart();
+		StartMenu();
 		Send("MenuControl", "PlayLastLevel");
 		Assert.Equal(53, PlayerPrefs.GetInt("LevelToOpen"));
 		EngineHost.Frames(40);
@@ -526,7 +519,7 @@ public class MenuTests : GameTest
 	{
 		StartMenu();
 		PlayerPrefs.SetInt("Connected", 1);
-		Restart();
+		StartMenu();
 		Assert.Equal(new[] { "connect" }, GooglePlayConnection.instance.requests);
 	}
 
