@@ -1264,6 +1264,8 @@ public class GameManager : MonoBehaviour
     private void WinPhase5()
     {
         scoreText_w.GetComponent<Text>().text = CalculatePoint().ToString();
+        score_w.SetActive(true);
+        scoreText_w.SetActive(true);
         Invoke("WinPhase6", 0.3f);
     }
 

@@ -377,7 +377,10 @@ public partial class MenuManager : MonoBehaviour {
 				PlayNegative ();
 
 				// IF CAN'T OPEN
-				OpenModalWindow ();
+				if (PlayerPrefs.GetInt ("Level" + levelID) == 1) {
+					PlayerPrefs.SetInt ("LevelToOpen", levelID);
+					OpenModalWindow ();
+				}
 			}
 		}
 	}
@@ -529,6 +532,9 @@ public partial class MenuManager : MonoBehaviour {
 			UnityAdsHelper.ShowAd ();
 			UpdateCoinText ();
 		}
+		// The reward rides on videoOil and videoRepair from here on.
+		oilFromGame = false;
+		repairFromGame = false;
 
 	}
 

@@ -369,6 +369,7 @@ public partial class MenuManager : MonoBehaviour
         // known. On a first run those settings come from InitInformation.
         UpdateControlSection();
         UpdateAudioSection();
+        AudioListener.volume = PlayerPrefs.GetInt("Audio") / 5f;
         // The car name goes into carNameText, which was found near the top of this method.
         UpdateCarName();
     }

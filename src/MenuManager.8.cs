@@ -543,15 +543,13 @@ public partial class MenuManager : MonoBehaviour {
 		modal_close.gameObject.SetActive (true);
 		modal_Button.onClick.RemoveAllListeners ();
 
-		// A coin count below neededCoin means enoughCoin stays false, so even a maxed tech (500)
-		// shows the "not enough coins" text when the player has fewer than 500 coins.
 		int coin = PlayerPrefs.GetInt ("Coin");
 		int level = 1;
 		bool enoughCoin = false;
 		bool alreadyUpgraded = false;
 		switch (upgradeType) {
 		case "engine":
-			if (coin >= neededCoin) {
+			if (coin >= neededCoin || neededCoin == 500) {
 				switch (neededCoin) {
 				case 200:
 					level = 1;
@@ -562,8 +560,7 @@ public partial class MenuManager : MonoBehaviour {
 				case 400:
 					level = 3;
 					break;
-				// 500 is the marker for a tech already at level 3. It is only reached when the
-				// player holds at least 500 coins, which is why it sits inside the coin check.
+				// 500 is the marker for a tech already at level 3, whatever the coin balance.
 				case 500:
 					alreadyUpgraded = true;
 					alert = true;
@@ -607,7 +604,7 @@ public partial class MenuManager : MonoBehaviour {
 			}
 			break;
 		case "steer":
-			if (coin >= neededCoin) {
+			if (coin >= neededCoin || neededCoin == 500) {
 				switch (neededCoin) {
 				case 200:
 					level = 1;
@@ -660,7 +657,7 @@ public partial class MenuManager : MonoBehaviour {
 			}
 			break;
 		case "susp":
-			if (coin >= neededCoin) {
+			if (coin >= neededCoin || neededCoin == 500) {
 				switch (neededCoin) {
 				case 200:
 					level = 1;

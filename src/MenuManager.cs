@@ -49,12 +49,17 @@ public partial class MenuManager : MonoBehaviour
 	public GameObject modalWindow;
 	/// <summary>
 	/// Hides the upgrade dialog and clears the alert flag together. Code that tests alert then
-	/// never sees the dialog as open after it has been closed.
+	/// never sees the dialog as open after it has been closed. The refill and video flags the
+	/// dialog set are cleared with it.
 	/// </summary>
 	public void CloseModal()
 	{
 		this.modalWindow.SetActive(false);
 		this.alert = false;
+		this.oilFromGame = false;
+		this.repairFromGame = false;
+		videoOil = false;
+		videoRepair = false;
 	}
 
 	[HideInInspector]

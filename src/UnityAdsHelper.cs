@@ -144,11 +144,11 @@ public class UnityAdsHelper : MonoBehaviour
                     PlayerPrefs.SetInt("Coin", (PlayerPrefs.GetInt("Coin") + 100));
                 }
                 break;
-            // Skipped or failed videos grant nothing and leave videoOil and videoRepair as they
-            // were.
+            // Skipped or failed videos grant nothing and clear videoOil and videoRepair.
             case ShowResult.Skipped:
-                break;
             case ShowResult.Failed:
+                MenuManager.videoOil = false;
+                MenuManager.videoRepair = false;
                 break;
         }
     }

@@ -35,12 +35,38 @@ public class AdsTests : GameTest
 	[Theory]
 	[InlineData(ShowResult.Skipped)]
 	[InlineData(ShowResult.Failed)]
-	public void UnfinishedVideoPaysNothing(ShowResult result)
+	public void UnfinishedVideoPaysNothingAndDropsItsReward(ShowResult result)
 	{
 		StartMenu();
+		PlayerPrefs.SetInt("Oil", 5);
+		PlayerPrefs.SetInt("Coin", 50);
+		Click("Level51");
 		Advertisement.nextResult = result;
+		Click("ModalWindow/Panel/BG/WatchVideoButton");
+		Assert.Equal(5, PlayerPrefs.GetInt("Oil"));
+		Assert.Equal(50, PlayerPrefs.GetInt("Coin"));
+
+		Advertisement.nextResult = ShowResult.Finished;
 		Click("WatchVideo");
-		Assert.Equal(100, PlayerPrefs.GetInt("Coin"));
+		Assert.Equal(5, PlayerPrefs.GetInt("Oil"));
+		Assert.Equal(150, PlayerPrefs.GetInt("Coin"));
+		Send("MenuManager", "OilRefill");
+		Assert.Equal(55, PlayerPrefs.GetInt("Coin"));
+		Assert.Equal("Menu", EngineHost.currentScene);
+	}
+
+	[Fact]
+	public void ClosedWindowLeavesNoVideoRewardBehind()
+	{
+		StartMenu();
+		PlayerPrefs.SetInt("Oil", 5);
+		PlayerPrefs.SetInt("Coin", 50);
+		Click("Level51");
+		Send("MenuManager", "CloseModal");
+		Click("WatchVideo");
+		Assert.Equal(5, PlayerPrefs.GetInt("Oil"));
+		Assert.Equal(150, PlayerPrefs.GetInt("Coin"));
+		Assert.Equal("Menu", EngineHost.currentScene);
 	}
 
 	[Fact]

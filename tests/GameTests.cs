@@ -293,6 +293,8 @@ public class GameTests : GameTest
 		Assert.Equal("51", TextOf("Canvas/WinMenu/Left/CoinText"));
 		Assert.Equal(151, PlayerPrefs.GetInt("Coin"));
 		Assert.Equal("3100", TextOf("Canvas/WinMenu/Left/ScoreText"));
+		Assert.True(Shown("Canvas/WinMenu/Left/Score"));
+		Assert.True(Shown("Canvas/WinMenu/Left/ScoreText"));
 		Assert.Equal("TOTAL COIN :151", game.totalCoinText.text);
 		Assert.True(game.RateUsMenu.activeSelf);
 		Assert.True(Shown("Canvas/WinMenu/Right"));

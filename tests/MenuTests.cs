@@ -55,7 +55,9 @@ public class MenuTests : GameTest
 		PlayerPrefs.SetInt("Coin", 555);
 		PlayerPrefs.SetInt("Star51", 2);
 		PlayerPrefs.SetInt("Level52", 1);
+		PlayerPrefs.SetInt("Audio", 0);
 		MenuManager menu = StartMenu();
+		Assert.Equal(0f, AudioListener.volume);
 		Assert.Equal(555, PlayerPrefs.GetInt("Coin"));
 		Assert.Equal("555 COIN", Coins());
 		Assert.Equal("2star", Find("LevelScroll/Levels/LEVELBGT1/LEVEL51/StarL51").GetComponent<Image>().sprite.name);
@@ -273,17 +275,22 @@ public class MenuTests : GameTest
 	public void MaxedUpgradeShowsTheAlertInBothLanguages()
 	{
 		MenuManager menu = StartMenu();
-		PlayerPrefs.SetInt("Coin", 1000);
 		PlayerPrefs.SetInt("Car1Manouvre", 3);
+		PlayerPrefs.SetInt("Car1Engine", 3);
 		Send("MenuManager", "ManouvreUpgPhase1");
 		Assert.Equal("Alert", menu.modalTitle.text);
 		Assert.False(ModalButton().activeSelf);
 		Assert.True(menu.alert);
+		Send("MenuManager", "EngineUpgPhase1");
+		Assert.Equal("You have already upgraded this Tech!", ModalText());
 
 		Click("ChangeLanguage");
 		Send("MenuManager", "SuspensionUpgPhase1");
 		Send("MenuManager", "ManouvreUpgPhase1");
 		Assert.Equal("Uyarı", menu.modalTitle.text);
+		Assert.Equal("Bu teknoloji zaten en yuksek seviyede!", ModalText());
+		PlayerPrefs.SetInt("Car1Suspension", 3);
+		Send("MenuManager", "SuspensionUpgPhase1");
 		Assert.Equal("Bu teknoloji zaten en yuksek seviyede!", ModalText());
 	}
 
@@ -371,21 +378,25 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void LowOilOrDurabilityOpensItsWindowInsteadOfTheLevel()
+	public void LowOilOrDurabilityOpensItsWindowForTheClickedLevel()
 	{
 		StartMenu();
-		PlayerPrefs.SetInt("Oil", 5);
-		Click("Level51");
-		Assert.True(Modal().activeSelf);
-		Assert.Equal("You don't have enough oil to play! Click the button to refill oil for 95 coins!", ModalText());
-		Assert.False(PlayerPrefs.HasKey("LevelToOpen"));
-
-		PlayerPrefs.SetInt("Oil", 6);
+		PlayerPrefs.SetInt("LevelToOpen", 52);
 		PlayerPrefs.SetInt("Car1Duration", 5);
+		Click("Level53");
+		Assert.False(Modal().activeSelf);
 		Click("Level51");
 		Assert.Equal("YOUR CAR NEEDS TO BE REPAIRED TO PLAY! CLICK THE BUTTON TO REPAIR IT FOR 95 COINS!", ModalText());
 		EngineHost.Frames(40);
 		Assert.Equal("Menu", EngineHost.currentScene);
+
+		PlayerPrefs.SetInt("Car1Duration", 100);
+		PlayerPrefs.SetInt("Oil", 5);
+		Click("Level51");
+		Assert.Equal("You don't have enough oil to play! Click the button to refill oil for 95 coins!", ModalText());
+		Click("ModalWindow/Panel/BG/WatchVideoButton");
+		Assert.Equal("Game", EngineHost.currentScene);
+		Assert.Equal(51, PlayerPrefs.GetInt("LevelToOpen"));
 	}
 
 	[Fact]
