@@ -16,7 +16,6 @@ public static class Program
 
 	public static void Main()
 	{
-		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Scenes.Register();
 		EngineHost.LoadScene("Menu");

@@ -2490,8 +2490,14 @@ public class GameManager : MonoBehaviour
     /// </summary>
     private void UnlockLevel()
     {
-        int next = PlayerPrefs.GetInt("LevelToOpen") == 60 ? 1 : PlayerPrefs.GetInt("LevelToOpen") + 1;
-        PlayerPrefs.SetInt("Level" + next, 1);
+        if (PlayerPrefs.GetInt("LevelToOpen") == 60)
+        {
+            PlayerPrefs.SetInt("Level1", 1);
+        }
+        else
+        {
+            PlayerPrefs.SetInt("Level" + (PlayerPrefs.GetInt("LevelToOpen") + 1), 1);
+        }
     }
 
     /// <summary>

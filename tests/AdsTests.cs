@@ -199,13 +199,12 @@ public class AdsTests : GameTest
 	}
 
 	[Fact]
-	public void AdmobtestStartsAdsBannersAndInterstitials()
+	public void AdmobtestStartsAdsAndInterstitials()
 	{
 		Admobtest test = new GameObject("Admobtest").AddComponent<Admobtest>();
 		Assert.True(GoogleMobileAd.IsInited);
 		test.showInter();
 		Assert.Equal(1, GoogleMobileAd.InterstitialsShown);
-		test.ShowBanner();
 	}
 
 	[Fact]

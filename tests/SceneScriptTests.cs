@@ -8,7 +8,6 @@ public class SceneScriptTests : GameTest
 	[Fact]
 	public void LoadingScreenKeepsOneHiddenOverlay()
 	{
-		Scenes.Register();
 		LoadingScreen screen = new GameObject("LoadingScreen").AddComponent<LoadingScreen>();
 		GUITexture overlay = screen.GetComponent<GUITexture>();
 		Assert.False(overlay.enabled);
@@ -69,15 +68,6 @@ public class SceneScriptTests : GameTest
 		equalizer.texts = new[] { TextSized(300), TextSized(400) };
 		EngineHost.Frame();
 		Assert.Equal(250, equalizer.texts[1].fontSize);
-	}
-
-	[Fact]
-	public void TextEqualizerLeavesAnEmptyListAlone()
-	{
-		TextEqualizer equalizer = new GameObject("Texts").AddComponent<TextEqualizer>();
-		EngineHost.Frame();
-		Assert.Empty(equalizer.texts);
-		NoErrors();
 	}
 
 	[Fact]

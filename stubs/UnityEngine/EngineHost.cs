@@ -20,7 +20,6 @@ namespace UnityEngine
 		static readonly List<Object> doomed = new List<Object>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
 		static string pendingScene;
-		static AsyncOperation pendingOperation;
 
 		public static float frameStep = 1f / 60f;
 
@@ -69,8 +68,7 @@ namespace UnityEngine
 			foreach (Routine r in routines.ToArray())
 			{
 				if (r.owner.destroyed) { routines.Remove(r); continue; }
-				AsyncOperation waiting = r.steps.Current as AsyncOperation;
-				if (!r.owner.gameObject.activeInHierarchy || (waiting != null && !waiting.isDone)) continue;
+				if (!r.owner.gameObject.activeInHierarchy) continue;
 				if (!Step(r)) routines.Remove(r);
 			}
 			foreach (MonoBehaviour s in scripts) if (s.Running) s.Call("LateUpdate");
@@ -84,11 +82,8 @@ namespace UnityEngine
 			if (pendingScene != null)
 			{
 				string name = pendingScene;
-				AsyncOperation operation = pendingOperation;
 				pendingScene = null;
-				pendingOperation = null;
 				LoadScene(name);
-				if (operation != null) { operation.progress = 1f; operation.isDone = true; }
 			}
 		}
 
@@ -354,10 +349,9 @@ namespace UnityEngine
 			go.kept = true;
 		}
 
-		internal static void RequestScene(string name, AsyncOperation operation)
+		internal static void RequestScene(string name)
 		{
 			pendingScene = name;
-			pendingOperation = operation;
 		}
 	}
 }

@@ -10,13 +10,12 @@ namespace UnityEngine
 		public static SystemLanguage systemLanguage { get { return EngineHost.systemLanguage; } }
 		public static NetworkReachability internetReachability { get { return EngineHost.internetReachability; } }
 
-		public static void LoadLevel(string name) { EngineHost.RequestScene(name, null); }
+		public static void LoadLevel(string name) { EngineHost.RequestScene(name); }
 
 		public static AsyncOperation LoadLevelAsync(string name)
 		{
-			AsyncOperation operation = new AsyncOperation();
-			EngineHost.RequestScene(name, operation);
-			return operation;
+			EngineHost.RequestScene(name);
+			return new AsyncOperation();
 		}
 
 		// No browser here: the URL is recorded for the host.
@@ -27,8 +26,7 @@ namespace UnityEngine
 
 	public class AsyncOperation
 	{
-		public float progress { get; internal set; }
-		internal bool isDone;
+		public float progress { get; }
 	}
 
 	// An in-memory store: a missing key reads 0 or 0f.
@@ -110,11 +108,11 @@ namespace UnityEngine
 		public static void LogError(object message) { EngineHost.Write("Error: ", message); }
 	}
 
-	public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+	public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
-	public enum SystemLanguage { English, French, German, Spanish, Turkish, Unknown }
+	public enum SystemLanguage { English, Turkish }
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperCenter, LowerCenter }
 
 	public enum KeyCode
 	{
