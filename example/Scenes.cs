@@ -82,11 +82,11 @@ public static class Scenes
 		GameObject manager = Inactive("GameManager");
 		manager.tag = "GameManager";
 		GameManager gameManager = manager.AddComponent<GameManager>();
-		// levelIndex runs up to 31 (LevelToOpen 21 + 10); every level gets 120 s.
-		gameManager.levelFinishTimeLimit = Enumerable.Repeat(120f, 32).ToArray();
-		gameManager.oldBestTime = new float[32];
-		// The level spawn points lie 100 apart.
-		gameManager.lTPosition = Enumerable.Range(0, 31).Select(i =>
+		// levelIndex runs up to 60 (LevelToOpen 50 + 10); every level gets 120 s.
+		gameManager.levelFinishTimeLimit = Enumerable.Repeat(120f, 61).ToArray();
+		gameManager.oldBestTime = new float[61];
+		// The level spawn points lie 100 apart, one for each of levels 1 to 50.
+		gameManager.lTPosition = Enumerable.Range(0, 60).Select(i =>
 		{
 			Transform point = new GameObject("LevelPosition" + i).transform;
 			point.position = new Vector3(i * 100f, 0f, 0f);
