@@ -82,6 +82,9 @@ public static class Scenes
 		GameObject manager = Inactive("GameManager");
 		manager.tag = "GameManager";
 		GameManager gameManager = manager.AddComponent<GameManager>();
+		// The reloading notices stay hidden until a level is lost.
+		gameManager.ReloadingLevel = Inactive("ReloadingLevel");
+		gameManager.ReloadingLevelTR = Inactive("ReloadingLevelTR");
 		// levelIndex runs up to 60 (LevelToOpen 50 + 10); every level gets 120 s.
 		gameManager.levelFinishTimeLimit = Enumerable.Repeat(120f, 61).ToArray();
 		gameManager.oldBestTime = new float[61];

@@ -35,7 +35,10 @@ public class Admob : MonoBehaviour  {
 		else
 		{
 			if(this !=_instance)
+			{
 				Destroy(this.gameObject);
+				return;
+			}
 		}
 		
 		banner =  GoogleMobileAd.CreateAdBanner(TextAnchor.UpperCenter, GADBannerSize.BANNER);

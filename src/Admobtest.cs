@@ -8,9 +8,11 @@ public class Admobtest : MonoBehaviour {
         GoogleMobileAd.Init();
         
     }
+    GoogleMobileAdBanner _gbaner;
     public void ShowBanner()
     {
-        GoogleMobileAdBanner _gbaner = GoogleMobileAd.CreateAdBanner(TextAnchor.LowerCenter,GADBannerSize.BANNER);
+        if (_gbaner == null)
+            _gbaner = GoogleMobileAd.CreateAdBanner(TextAnchor.LowerCenter,GADBannerSize.BANNER);
         // Banner appears once it finishes loading, not at creation.
         _gbaner.ShowOnLoad = true;
     }

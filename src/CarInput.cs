@@ -109,7 +109,7 @@ public class CarInput : MonoBehaviour
             if( vehicleSpeed < -0.01f && dynamics[VelocityDotForwardIndex] >= 0 )
             {
                 brakeInput = 1f;
-                throttleInput = 1f;
+                throttleInput = 0f;
             }
             else if( vehicleSpeed > .01f && dynamics[VelocityDotForwardIndex] < 0 )
             {

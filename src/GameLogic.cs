@@ -70,6 +70,7 @@ public class GameLogic : MonoBehaviour
 			// The counter rises at once; the text updates about 0.2 s later in unscaled time, so a
 			// zero timeScale does not stall it.
 			GameManager.inLevelCoin += 1;
+			audioSourceCoin.Play();
 		}
 		else if( other.tag == "Win") {
 			// WinCalled lets Win and Finish together call WinGame only once per object.

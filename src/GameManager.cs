@@ -211,6 +211,13 @@ public class GameManager : MonoBehaviour
         GoogleMobileAd.LoadInterstitialAd();
     }
 
+    // The plugin events are static, so a destroyed manager must leave them.
+    void OnDestroy()
+    {
+        GoogleMobileAd.OnInterstitialClosed -= OnInterstisialsClosed;
+        GameCenterManager.OnAuthFinished -= HandleOnAuthFinished;
+    }
+
     void CallUpdateLanguages()
     {
         foreach (Language lang in langListGame)
@@ -333,8 +340,8 @@ public class GameManager : MonoBehaviour
         if (Application.internetReachability != NetworkReachability.NotReachable)
         {
 
-            // Each call adds another handler. Repeated calls in one scene make
-            // HandleOnAuthFinished run once per subscription.
+            // Removing first keeps one handler however often this runs.
+            GameCenterManager.OnAuthFinished -= HandleOnAuthFinished;
             GameCenterManager.OnAuthFinished += HandleOnAuthFinished;
 
             GameCenterManager.init();
@@ -1101,10 +1108,10 @@ public class GameManager : MonoBehaviour
                 winMenu.SetActive(true);
                 break;
             case GameState.lost:
-                // The reloading notice appears when fuel or any car's durability is at least 10,
-                // whichever car is chosen. The Turkish variant is picked from
-                // MenuManager.language.
-                if (PlayerPrefs.GetInt("Oil") >= 10 || PlayerPrefs.GetInt("Car1Duration") >= 10 || PlayerPrefs.GetInt("Car2Duration") >= 10 || PlayerPrefs.GetInt("Car3Duration") >= 10 || PlayerPrefs.GetInt("Car4Duration") >= 10 || PlayerPrefs.GetInt("Car5Duration") >= 10)
+                // The reloading notice appears when fuel and the chosen car's durability are both at
+                // least 10, the case in which RetryButton reloads the level. The Turkish variant is
+                // picked from MenuManager.language.
+                if (PlayerPrefs.GetInt("Oil") >= 10 && PlayerPrefs.GetInt("Car" + PlayerPrefs.GetInt("ChosenCar") + "Duration") >= 10)
                 {
 
                     if (MenuManager.language == "tr")
@@ -1230,6 +1237,7 @@ public class GameManager : MonoBehaviour
             if (Application.internetReachability != NetworkReachability.NotReachable 
                 && PlayerPrefs.GetInt("Connected") == 1)
             {
+                GameCenterManager.OnAuthFinished -= HandleOnAuthFinished;
                 GameCenterManager.OnAuthFinished += HandleOnAuthFinished;
 
                 GameCenterManager.init();
@@ -1400,11 +1408,12 @@ public class GameManager : MonoBehaviour
         maxAngle = sensitivitySlider.value;
         wheelFreeSpeed = wheelSpeedSlider.value;
 
-        // While won, the finish time is written to PlayerPrefs every frame under both keys, with
-        // no comparison against an earlier best.
+        // While won, the finish time is written to PlayerPrefs every frame, and under the best-time
+        // key only when there is no earlier best or this finish beats it.
         if (gameState == GameState.won)
         {
-            newBestTime = levelFinishTime;
+            if (newBestTime == 0f || levelFinishTime < newBestTime)
+                newBestTime = levelFinishTime;
             oldBestTime[levelIndex] = newBestTime;
             PlayerPrefs.SetFloat("Level " + levelIndex + "Time : ", levelFinishTime);
             PlayerPrefs.SetFloat("Level" + levelIndex + "Time", newBestTime);
@@ -1420,7 +1429,7 @@ public class GameManager : MonoBehaviour
             {
                 levelIndex = PlayerPrefs.GetInt("LevelToOpen") - 50;
             }
-            if (PlayerPrefs.GetInt("LevelToOpen") < 50)
+            if (PlayerPrefs.GetInt("LevelToOpen") <= 50)
             {
                 levelIndex = PlayerPrefs.GetInt("LevelToOpen") + 10;
             }

@@ -199,7 +199,7 @@ public class MenuControl : MonoBehaviour {
 	/// Only sets the index. The visible page stays as it is until OpenPage runs.
 	/// </summary>
 	void  OpenLevelPage (){
-		pageIndex = 2;
+		pageIndex = 3;
 	}
 	
 	public void PlayLastLevel (){

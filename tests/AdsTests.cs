@@ -196,6 +196,7 @@ public class AdsTests : GameTest
 		StartMenu();
 		Assert.Same(admob, Admob.instance);
 		Assert.Single(Object.FindObjectsOfType(typeof(Admob)));
+		Assert.Null(new GameObject("Admob").AddComponent<Admob>().banner);
 	}
 
 	[Fact]

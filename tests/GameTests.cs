@@ -117,6 +117,12 @@ public class GameTests : GameTest
 		Send("GameManager", "GasDown");
 		Assert.Equal(0, VehicleInput()[1]);
 		Assert.Equal(10000, VehicleInput()[2]);
+
+		Dynamics()[0] = -2000;
+		Dynamics()[9] = 0;
+		EngineHost.Frame();
+		Assert.Equal(0, VehicleInput()[1]);
+		Assert.Equal(10000, VehicleInput()[2]);
 	}
 
 	[Fact]
@@ -254,10 +260,12 @@ public class GameTests : GameTest
 	[Fact]
 	public void KillZoneDamagesAndLosesTheLevel()
 	{
+		EngineHost.systemLanguage = SystemLanguage.Turkish;
 		GameManager game = StartGame(51);
 		EngineHost.Trigger(Scenes.Car(), "Kill");
 		Assert.Equal(95, PlayerPrefs.GetInt("Car1Duration"));
-		Assert.True(game.ReloadingLevel.activeSelf);
+		Assert.True(game.ReloadingLevelTR.activeSelf);
+		Assert.False(game.ReloadingLevel.activeSelf);
 		EngineHost.Frame();
 		Assert.Equal("Game", EngineHost.currentScene);
 		Assert.NotSame(game, Object.FindObjectOfType<GameManager>());
@@ -337,11 +345,13 @@ public class GameTests : GameTest
 		Assert.False(menu.Level1Lock.activeSelf);
 	}
 
-	[Fact]
-	public void TimeLimitLosesAndReloadsTheLevel()
+	[Theory]
+	[InlineData(51, 1)]
+	[InlineData(50, 60)]
+	public void TimeLimitLosesAndReloadsTheLevel(int level, int levelIndex)
 	{
-		GameManager game = StartGame(51);
-		game.levelFinishTimeLimit[1] = 0.5f;
+		GameManager game = StartGame(level);
+		game.levelFinishTimeLimit[levelIndex] = 0.5f;
 		EngineHost.Frames(40);
 		Assert.True(game.ReloadingLevel.activeSelf);
 		Assert.False(game.ReloadingLevelTR.activeSelf);
@@ -376,7 +386,7 @@ public class GameTests : GameTest
 		PlayerPrefs.SetInt("Car1Duration", 50);
 		GameManager game = StartGame(51);
 		EngineHost.Trigger(Scenes.Car(), "Kill");
-		Assert.True(game.ReloadingLevelTR.activeSelf);
+		Assert.False(game.ReloadingLevelTR.activeSelf);
 		EngineHost.Frames(2);
 		Assert.Equal("Menu", EngineHost.currentScene);
 		Assert.True(Find("ModalWindow").activeSelf);

@@ -338,6 +338,7 @@ namespace UnityEngine
 		static void DestroyNow(GameObject go)
 		{
 			foreach (Transform child in go.transform.children.ToArray()) DestroyNow(child.gameObject);
+			foreach (Component c in go.components.ToArray()) if (c is MonoBehaviour s && s.awoken && !s.destroyed) s.Call("OnDestroy");
 			foreach (Component c in go.components) c.destroyed = true;
 			go.destroyed = true;
 		}
