@@ -129,7 +129,6 @@ public class MenuControl : MonoBehaviour {
 		
 		pageIndex = 2;
 		
-		MenuManager menuManagerSource = menuManagerObject.GetComponent<MenuManager>();
 		systemLanguage = MenuManager.language;
 		if (systemLanguage == "en") {
 			title = "GARAGE";

@@ -752,29 +752,17 @@ public partial class MenuManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Unity creates MonoBehaviour instances itself, so setup belongs in Unity callbacks rather
-	/// than in this constructor.
-	/// </summary>
-	public MenuManager()
-	{
-	}
-	
-	/// <summary>
 	/// Flips the interface language: "tr" becomes "en", "en" becomes "tr", and null or any other
 	/// value falls back to "en". Every path then refreshes all registered Language components, so
 	/// the interface never shows a language different from the stored one.
 	/// </summary>
 	public void ChangeLanguage()
 	{
-		// The value is read once into locals, so all the branches below test the same snapshot of
-		// the static field.
-		string str = language;
-		string str2 = str;
-		if (str != null)
+		if (language != null)
 		{
-			if (str2 != "tr")
+			if (language != "tr")
 			{
-				if (str2 == "en")
+				if (language == "en")
 				{
 					language = "tr";
                     this.CallUpdateLanguages();
@@ -801,8 +789,7 @@ public partial class MenuManager : MonoBehaviour
     /// </summary>
     private void CallUpdateLanguages()
     {
-        Language[] array = this.langList;
-        foreach (Language language in array)
+        foreach (Language language in this.langList)
         {
             language.UpdateLanguage();
         }
