@@ -149,11 +149,11 @@ public class GameManager : MonoBehaviour
     /// reloaded for a retry or the next level.
     /// </summary>
     public static float adTime;
-    private bool floatCheck;
-    private bool check1;
-    private bool check2;
-    private bool check3;
-    private bool check4;
+    private bool adjacentWheelsLifted;
+    private bool wheel0Lifted;
+    private bool wheel1Lifted;
+    private bool wheel2Lifted;
+    private bool wheel3Lifted;
     private float stuckTime;
     private VPVehicleController carController;
     private VPWheelCollider wheel_fr;
@@ -606,7 +606,6 @@ public class GameManager : MonoBehaviour
         else if (i >= 50 && i <= 60)
         {
 			Instantiate(Resources.Load<GameObject>("Env/Forest"), Vector3.zero, Quaternion.identity);
-            Renderer[] r = level.transform.GetComponentsInChildren<Renderer>();
 
         }
         else
@@ -1485,69 +1484,69 @@ public class GameManager : MonoBehaviour
         // below assume that order.
         if (!carController.wheelsState[0].grounded)
         {
-            check1 = true;
+            wheel0Lifted = true;
         }
         else
         {
-            check1 = false;
+            wheel0Lifted = false;
         }
         if (!carController.wheelsState[1].grounded)
         {
-            check2 = true;
+            wheel1Lifted = true;
         }
         else
         {
-            check2 = false;
+            wheel1Lifted = false;
         }
         if (!carController.wheelsState[2].grounded)
         {
-            check3 = true;
+            wheel2Lifted = true;
         }
         else
         {
-            check3 = false;
+            wheel2Lifted = false;
         }
         if (!carController.wheelsState[3].grounded)
         {
-            check4 = true;
+            wheel3Lifted = true;
         }
         else
         {
-            check4 = false;
+            wheel3Lifted = false;
         }
 
         // The car counts as stuck when two wheels of the pairs 0-1, 0-2, 1-3 or 2-3 are off the
         // ground together. Only the two diagonal pairs 0-3 and 1-2 do not count.
-        if (check1 == true && check2 == true)
+        if (wheel0Lifted == true && wheel1Lifted == true)
         {
-            floatCheck = true;
+            adjacentWheelsLifted = true;
         }
-        else if (check1 == true && check3 == true)
+        else if (wheel0Lifted == true && wheel2Lifted == true)
         {
-            floatCheck = true;
+            adjacentWheelsLifted = true;
         }
-        else if (check2 == true && check4 == true)
+        else if (wheel1Lifted == true && wheel3Lifted == true)
         {
-            floatCheck = true;
+            adjacentWheelsLifted = true;
         }
-        else if (check3 == true && check4 == true)
+        else if (wheel2Lifted == true && wheel3Lifted == true)
         {
-            floatCheck = true;
+            adjacentWheelsLifted = true;
         }
-        else if (check1 == true && check4 == true)
+        else if (wheel0Lifted == true && wheel3Lifted == true)
         {
-            floatCheck = false;
+            adjacentWheelsLifted = false;
         }
-        else if (check2 == true && check3 == true)
+        else if (wheel1Lifted == true && wheel2Lifted == true)
         {
-            floatCheck = false;
+            adjacentWheelsLifted = false;
         }
         else
         {
-            floatCheck = false;
+            adjacentWheelsLifted = false;
         }
 
-        if (floatCheck == true)
+        if (adjacentWheelsLifted == true)
         {
             stuckTime += Time.deltaTime;
         }
