@@ -17,18 +17,16 @@ public partial class MenuManager : MonoBehaviour {
 	    Color32 COLOR_PLAY_TEXT_NORMAL = new Color32(0, 149, 255, 255);
         Color32 COLOR_PLAY_TEXT_COMPLETED = new Color32(100, 100, 255, 255);
 
-        //Teammate part
-
-	    float [] TeammateLevelCoord= new float[31];
+	    float [] levelPanelCoord= new float[31];
             // Each panel x position is 420 units left of the previous one. Slot 0 is 6116, slot 1
             // is 5696 and slot 30 is 6116 - 30 * 420 = -6484. Slots 0 to 9 belong to bonus levels
             // 51 to 60, and slots 10 to 30 to regular levels 1 to 21.
-            TeammateLevelCoord[0] = 6116;
+            levelPanelCoord[0] = 6116;
             // This fills slots 1 to 30 from slot 0. The array holds 31 entries, so a slot index of
             // 31 or more would throw.
             for (var i = 0; i < 30; i++)
             {
-                TeammateLevelCoord[1 + i] = TeammateLevelCoord[i] - 420;
+                levelPanelCoord[1 + i] = levelPanelCoord[i] - 420;
             }
 
         // A missing PlayerPrefs key reads as 0, so a fresh install counts every level as not
@@ -42,7 +40,7 @@ public partial class MenuManager : MonoBehaviour {
             // levels 51 to 60 first, then regular levels 1 to 21. Reordering the blocks changes
             // which button turns red and where the panel scrolls.
             LastLevelObject = bGT1;
-	        LevelPanelVector = new Vector3(TeammateLevelCoord[0],LevelPanel.localPosition.y,LevelPanel.localPosition.z);
+	        LevelPanelVector = new Vector3(levelPanelCoord[0],LevelPanel.localPosition.y,LevelPanel.localPosition.z);
 	        LevelPanel.localPosition = LevelPanelVector;
 	        // lastLevel is set only in reached branches. If no level is reached, it keeps whatever
 	        // value it already had.
@@ -68,7 +66,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT2.SetActive(true);
 	        LastLevelObject = bGT2;
-	        LevelPanelVector = new Vector3(TeammateLevelCoord[1], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+	        LevelPanelVector = new Vector3(levelPanelCoord[1], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
 	        lastLevel = 52;
 	    }
@@ -86,7 +84,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT3.SetActive(true);
             LastLevelObject = bGT3;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[2], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[2], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 53;
 	    }
@@ -102,7 +100,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT4.SetActive(true);
             LastLevelObject = bGT4;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[3], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[3], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 54;
 	    }
@@ -118,7 +116,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT5.SetActive(true);
             LastLevelObject = bGT5;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[4], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[4], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 55;
 	    }
@@ -134,7 +132,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT6.SetActive(true);
             LastLevelObject = bGT6;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[5], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[5], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 56;
 	    }
@@ -149,7 +147,7 @@ public partial class MenuManager : MonoBehaviour {
 	        t7Lock.SetActive(false);
 	        tT7.SetActive(true);
             LastLevelObject = bGT7;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[6], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[6], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 57;
 	    }
@@ -164,7 +162,7 @@ public partial class MenuManager : MonoBehaviour {
 	        t8Lock.SetActive(false);
 	        tT8.SetActive(true);
             LastLevelObject = bGT8;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[7], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[7], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 58;
 	    }
@@ -180,7 +178,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT9.SetActive(true);
             LastLevelObject = bGT9;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[8], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[8], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 59;
 	    }
@@ -196,7 +194,7 @@ public partial class MenuManager : MonoBehaviour {
 
             tT10.SetActive(true);
             LastLevelObject = bGT10;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[9], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[9], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
             lastLevel = 60;
 	    }
@@ -219,7 +217,7 @@ public partial class MenuManager : MonoBehaviour {
 		    lastLevel = 1;
             // Regular level n scrolls to slot n + 9, continuing after the ten bonus slots. For
             // example, level 1 uses slot 10 at 6116 - 10 * 420 = 1916.
-            LevelPanelVector = new Vector3(TeammateLevelCoord[10], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[10], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
 		}
 		else{
@@ -233,7 +231,7 @@ public partial class MenuManager : MonoBehaviour {
            	
 		    LastLevelObject = bG2;
 		    lastLevel = 2;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[11], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[11], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else{
@@ -246,7 +244,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level3Lock.SetActive(false);
 		    LastLevelObject = bG3;
 		    lastLevel = 3;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[12], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[12], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else{
@@ -265,7 +263,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level4Lock.SetActive(false);
 		    LastLevelObject = bG4;
 		    lastLevel = 4;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[13], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[13], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -286,7 +284,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level5Lock.SetActive(false);
 		    LastLevelObject = bG5;
 		    lastLevel = 5;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[14], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[14], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -305,7 +303,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level6Lock.SetActive(false);
 		    LastLevelObject = bG6;
 		    lastLevel = 6;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[15], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[15], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -324,7 +322,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level7Lock.SetActive(false);
 		    LastLevelObject = bG7;
 		    lastLevel = 7;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[16], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[16], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -343,7 +341,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level8Lock.SetActive(false);
 		    LastLevelObject = bG8;
 		    lastLevel = 8;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[17], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[17], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -362,7 +360,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level9Lock.SetActive(false);
 		    LastLevelObject = bG9;
 		    lastLevel = 9;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[18], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[18], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -381,7 +379,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level10Lock.SetActive(false);
 		    LastLevelObject = bG10;
 		    lastLevel = 10;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[19], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[19], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -403,7 +401,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level11Lock.SetActive(false);
 		    LastLevelObject = bG11;
 		    lastLevel = 11;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[20], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[20], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -422,7 +420,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level12Lock.SetActive(false);
 		    LastLevelObject = bG12;
 		    lastLevel = 12;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[21], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[21], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -441,7 +439,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level13Lock.SetActive(false);
 		    LastLevelObject = bG13;
 		    lastLevel = 13;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[22], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[22], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -460,7 +458,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level14Lock.SetActive(false);
 		    LastLevelObject = bG14;
 		    lastLevel = 14;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[23], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[23], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -479,7 +477,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level15Lock.SetActive(false);
 		    LastLevelObject = bG15;
 		    lastLevel = 15;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[24], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[24], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -498,7 +496,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level16Lock.SetActive(false);
 		    LastLevelObject = bG16;
 		    lastLevel = 16;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[25], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[25], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -517,7 +515,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level17Lock.SetActive(false);
 		    LastLevelObject = bG17;
 		    lastLevel = 17;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[26], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[26], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -536,7 +534,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level18Lock.SetActive(false);
 		    LastLevelObject = bG18;
 		    lastLevel = 18;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[27], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[27], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -555,7 +553,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level19Lock.SetActive(false);
 		    LastLevelObject = bG19;
 		    lastLevel = 19;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[28], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[28], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -574,7 +572,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level20Lock.SetActive(false);
 		    LastLevelObject = bG20;
 		    lastLevel = 20;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[29], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[29], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else
@@ -593,7 +591,7 @@ public partial class MenuManager : MonoBehaviour {
 			Level21Lock.SetActive(false);
 		    LastLevelObject = bG21;
 		    lastLevel = 21;
-            LevelPanelVector = new Vector3(TeammateLevelCoord[30], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
+            LevelPanelVector = new Vector3(levelPanelCoord[30], LevelPanel.localPosition.y, LevelPanel.localPosition.z);
             LevelPanel.localPosition = LevelPanelVector;
         }
 		else

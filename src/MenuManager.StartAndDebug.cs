@@ -54,8 +54,8 @@ public partial class MenuManager : MonoBehaviour {
 
     void UpdateLevelSizes()
     {
-        // 16 * 4 - 10 = 54, the font size applied to all fifty level labels.
-        int size = (16 * 4 - 10);
+        // The font size applied to all fifty level labels.
+        int size = 54;
         level1text.fontSize = size;
         level2text.fontSize = size;
         level3text.fontSize = size;

@@ -19,10 +19,8 @@ public class UnityAdsHelper : MonoBehaviour
 	#region MonoBehavior Methods
 	protected void Awake()
 	{
-		string gameID = null;					// Game ID for the current platform
-
         // The Android game info is used on every platform. The iOS field is not read here.
-        gameID = android.GetGameID();
+        string gameID = android.GetGameID();
 
         if (!Advertisement.isSupported)
         {
